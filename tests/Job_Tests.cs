@@ -168,7 +168,7 @@ public class Job_Tests
     {
         var shop = Load<Upgrades_Shop>("Menu", ("TOTAL_DP", 700), ("TOTAL_BALL", 1200), ("BLOLY_LEVEL", 12));
         Engine.Call("Open_Shop_Game");
-        Assert.Equal(("700", "1200"), (shop.total_DP.text, shop.total_Ball.text));
+        Assert.Equal(("700", "1200", false), (shop.total_DP.text, shop.total_Ball.text, shop.got_Cheap_Object.activeSelf));
         Engine.Call("Select_Character", "8");
         Assert.Equal("12", shop.character_Level_Text.text);
     }
