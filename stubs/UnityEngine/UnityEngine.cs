@@ -183,8 +183,8 @@ namespace UnityEngine
                 {
                     values = new Dictionary<string, int>();
                     if (File.Exists(File_Name))
-                        foreach (var line in File.ReadAllLines(File_Name).Where(l => l.Contains('=')))
-                            values[line.Split('=')[0].Trim()] = int.Parse(line.Split('=')[1]);
+                        foreach (var pair in File.ReadAllLines(File_Name).Select(l => l.Split('=')).Where(p => p.Length == 2))
+                            values[pair[0].Trim()] = int.Parse(pair[1]);
                 }
                 return values;
             }
