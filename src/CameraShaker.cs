@@ -9,17 +9,17 @@ public class CameraShaker : MonoBehaviour
 	float power_Shaker;
 	float duration_Shaker;
 	Transform camera_Trans;
-	float slowDow_Amorn_Shaker;
+	float slow_Down_Amount_Shaker;
 	bool is_Camera_Shaker_Active;
 	Vector3 start_Position;
-	float intial_Duration;
+	float initial_Duration;
 
 	// Use this for initialization
 	void Start () 
 	{
 		camera_Trans = gameObject.transform;
 		start_Position = camera_Trans.localPosition;
-		intial_Duration = duration_Shaker;
+		initial_Duration = duration_Shaker;
 
 	}
 	
@@ -34,10 +34,10 @@ public class CameraShaker : MonoBehaviour
 								camera_Trans.localPosition = start_Position + UnityEngine.Random.insideUnitSphere * power_Shaker;
 								// Duration drains at slowDownAmount seconds per second; e.g.
 								// duration 2 with slowDownAmount 4 ends after about half a second.
-								duration_Shaker -= Time.deltaTime * slowDow_Amorn_Shaker;
+								duration_Shaker -= Time.deltaTime * slow_Down_Amount_Shaker;
 						} else {
 								is_Camera_Shaker_Active = false;
-								duration_Shaker = intial_Duration;
+								duration_Shaker = initial_Duration;
 								camera_Trans.localPosition = start_Position;
 						}
 				}
@@ -47,7 +47,7 @@ public class CameraShaker : MonoBehaviour
 	{
 		power_Shaker = power;
 		duration_Shaker = duration;
-		slowDow_Amorn_Shaker = slowDownAmount;
+		slow_Down_Amount_Shaker = slowDownAmount;
 		is_Camera_Shaker_Active = true;
 	}
 
@@ -55,6 +55,6 @@ public class CameraShaker : MonoBehaviour
 	{
 		// Speeds the countdown so the shake ends within a frame or two and the else branch
 		// restores the resting position.
-		slowDow_Amorn_Shaker = 1000;
+		slow_Down_Amount_Shaker = 1000;
 	}
 }
