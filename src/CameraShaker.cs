@@ -1,5 +1,4 @@
 using UnityEngine;
-using System;
 
 
 
@@ -31,7 +30,7 @@ public class CameraShaker : MonoBehaviour
 								// Each frame the camera jumps to a fresh random offset within a
 								// sphere of radius power around the resting spot, so offsets never
 								// accumulate.
-								camera_Trans.localPosition = start_Position + UnityEngine.Random.insideUnitSphere * power_Shaker;
+								camera_Trans.localPosition = start_Position + Random.insideUnitSphere * power_Shaker;
 								// Duration drains at slowDownAmount seconds per second; e.g.
 								// duration 2 with slowDownAmount 4 ends after about half a second.
 								duration_Shaker -= Time.deltaTime * slow_Down_Amount_Shaker;
