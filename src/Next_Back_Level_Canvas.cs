@@ -1,6 +1,4 @@
 using UnityEngine;
-using UnityEngine.UI;
-using UnityEngine.Advertisements;
 
 /// <summary>
 /// Each method below writes all nine canvases, not just the two involved, so the page shown is the

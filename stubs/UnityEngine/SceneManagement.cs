@@ -50,9 +50,3 @@ namespace UnityEngine.SceneManagement
         }
     }
 }
-
-// The ad service is not rebuilt: Next_Back_Level_Canvas only names this namespace in a using.
-namespace UnityEngine.Advertisements
-{
-    internal static class Not_Rebuilt { }
-}
