@@ -41,7 +41,7 @@ namespace UnityEngine.SceneManagement
                 LoadScene(index);
         }
 
-        /// <summary>The objects of the scene before end with it.</summary>
+        /// <summary>The scene before ends, and its objects with it.</summary>
         public static void LoadScene(int sceneBuildIndex)
         {
             active_Scene = new Scene(Scenes_In_Build[sceneBuildIndex], sceneBuildIndex);
