@@ -198,7 +198,7 @@ public class Job_Tests
     }
 
     [Fact]
-    public void Second_Pair_Reads_Its_Own_Level_And_Unlock_Keys()
+    public void Pair_3_Reads_Its_Own_Level_And_Unlock_Keys()
     {
         var shop = Load<Upgrades_Shop>("Menu", ("GOKU_LEVEL", 25), ("VEGITA_LEVEL", 25), ("VETO_UNLOCK", 1),
             ("TRUNKS_LEVEL", 25), ("GOHAN_LEVEL", 24), ("TOTAL_DP", 15000), ("TOTAL_BALL", 30000));
